@@ -44,6 +44,7 @@ public class AdMobInteritial : MonoBehaviour
 
     public void ShowFullAds()
     {
+        if (flag_RemoveAds) return;
         AdMob.requestInterstital("ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID", string.Empty);
         StartCoroutine(ShowAdmobFull(0.1f));
     }

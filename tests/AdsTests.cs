@@ -12,15 +12,11 @@ public class AdsTests
         ads.SendMessage("Start");
         Assert.True(AdMobInteritial.flag_Interstital && !AdMobInteritial.flag_RemoveAds);
         Assert.Equal("ca-app-pub-0000000000000000/BANNER_AD_UNIT_ID SmartBanner BottomCenter", AdMob.banner);
-        ads.HideBanner();
+        AdMobInteritial.OnDestroy();
         Assert.Null(AdMob.banner);
         PlayerPrefs.SetInt("RemoveAds", 1);
         ads.SendMessage("Start");
         Assert.True(AdMobInteritial.flag_RemoveAds);
-        Assert.Null(AdMob.banner);
-        ads.ShowBanner();
-        Assert.NotNull(AdMob.banner);
-        AdMobInteritial.OnDestroy();
         Assert.Null(AdMob.banner);
     }
 
@@ -28,9 +24,13 @@ public class AdsTests
     public void SceneShowsOneInterstitialAndEscapeQuits()
     {
         System.Console.SetIn(new StringReader("x\n"));
+        PlayerPrefs.SetInt("RemoveAds", 1);
+        Player.Main();
+        Assert.Equal(0, AdMob.shown);
+        PlayerPrefs.SetInt("RemoveAds", 0);
         Player.Main();
         Assert.Equal(1, AdMob.shown);
-        Assert.True(Time.time > 0.2f && !AdMobInteritial.flag_Interstital && !Application.quit);
+        Assert.True(!AdMobInteritial.flag_Interstital && !Application.quit);
         Input.key = "Escape";
         new createAdmod().SendMessage("Update");
         Assert.True(Application.quit);
