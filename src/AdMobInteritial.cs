@@ -70,7 +70,7 @@ public class AdMobInteritial : MonoBehaviour
         yield return new WaitForSeconds(time);
         if (!flag_RemoveAds)
         {
-            if (!flag_RemoveAds && AdMob.isInterstitalReady() && flag_Interstital)
+            if (AdMob.isInterstitalReady() && flag_Interstital)
             {
                 flag_Interstital = false;
                 AdMob.displayInterstital();
